@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Ionic.Utils.Zip;
+using Ionic.Zip;
 using System.IO;
 using System.Diagnostics;
 using System.Net;
@@ -31,7 +31,7 @@ namespace updater
     // process (enumerate) each entry in the zip file
     foreach (ZipEntry e in zip)
     {
-     e.Extract(Environment.CurrentDirectory+"/", true);
+     e.Extract(Environment.CurrentDirectory+"/", ExtractExistingFileAction.OverwriteSilently);
     }
    }
    catch (Exception ex1)
